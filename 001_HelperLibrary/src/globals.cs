@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using MasterLibrary.Windows.Forms;
 using System.Windows.Forms;
 using MasterLibrary.Logging;
@@ -59,6 +60,30 @@ namespace HelperLibrary
                 }
             }
             return cfg;
+        }
+
+        /// <summary>
+        /// Speichert die Liste der zu sichernden Ordner in der XML-Datei.
+        /// </summary>
+        /// <param name="Folders">Die Ordner, die gesichert werden sollen.</param>
+        /// <returns>Wahr, wenn der Speicherprozeß des XML funktioniert hat.</returns>
+        public static bool SaveBackupFolders(List<string> Folders)
+        {
+            try { XmlHelper.Serialize<List<string>>(BackupPath, Folders); }
+            catch { return false; }
+            return true;
+        }
+
+        /// <summary>
+        /// Lädt die Liste der zu sichernden Ordner aus der XML-Datei.
+        /// </summary>
+        /// <returns>Die hinterlegten Ordner. Eine leere Liste, wenn die Datei fehlt oder nicht lesbar ist.</returns>
+        public static List<string> LoadBackupFolders()
+        {
+            List<string> folders;
+            try { XmlHelper.Deserialize<List<string>>(BackupPath, out folders); }
+            catch { folders = new List<string>(); }
+            return folders;
         }
 
         /// <summary>
@@ -282,6 +307,7 @@ namespace HelperLibrary
             EmailPassword = "";
             EmailSMTP = "";
             EmailUsername = "";
+            DestinationPath = "";
             UseInterval = false;
             UseWait = false;
             UseRequest = true;

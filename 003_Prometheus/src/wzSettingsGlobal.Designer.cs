@@ -53,6 +53,9 @@ namespace Prometheus
 			this.folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
 			this.tabBackup = new System.Windows.Forms.TabPage();
 			this.tabZip = new System.Windows.Forms.TabPage();
+			this.lstFolders = new System.Windows.Forms.ListBox();
+			this.btnAddFolder = new System.Windows.Forms.Button();
+			this.btnRemoveFolder = new System.Windows.Forms.Button();
 			this.txtCryptPass = new MasterLibrary.Windows.Forms.PromptedTextBox();
 			this.chkCrypt = new System.Windows.Forms.CheckBox();
 			this.chkCompress = new System.Windows.Forms.CheckBox();
@@ -61,6 +64,7 @@ namespace Prometheus
 			this.tabMail.SuspendLayout();
 			this.tabBasic.SuspendLayout();
 			this.tabControl.SuspendLayout();
+			this.tabBackup.SuspendLayout();
 			this.tabZip.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
 			this.SuspendLayout();
@@ -292,6 +296,9 @@ namespace Prometheus
 			// 
 			// tabBackup
 			// 
+			this.tabBackup.Controls.Add(this.btnRemoveFolder);
+			this.tabBackup.Controls.Add(this.btnAddFolder);
+			this.tabBackup.Controls.Add(this.lstFolders);
 			this.tabBackup.ImageIndex = 3;
 			this.tabBackup.Location = new System.Drawing.Point(4, 23);
 			this.tabBackup.Name = "tabBackup";
@@ -300,6 +307,34 @@ namespace Prometheus
 			this.tabBackup.TabIndex = 2;
 			this.tabBackup.Text = "Sicherung";
 			this.tabBackup.UseVisualStyleBackColor = true;
+			// 
+			// lstFolders
+			// 
+			this.lstFolders.FormattingEnabled = true;
+			this.lstFolders.Location = new System.Drawing.Point(18, 18);
+			this.lstFolders.Name = "lstFolders";
+			this.lstFolders.Size = new System.Drawing.Size(456, 173);
+			this.lstFolders.TabIndex = 0;
+			// 
+			// btnAddFolder
+			// 
+			this.btnAddFolder.Location = new System.Drawing.Point(18, 209);
+			this.btnAddFolder.Name = "btnAddFolder";
+			this.btnAddFolder.Size = new System.Drawing.Size(164, 23);
+			this.btnAddFolder.TabIndex = 1;
+			this.btnAddFolder.Text = "Ordner hinzufügen ...";
+			this.btnAddFolder.UseVisualStyleBackColor = true;
+			this.btnAddFolder.Click += new System.EventHandler(this.btnAddFolder_Click);
+			// 
+			// btnRemoveFolder
+			// 
+			this.btnRemoveFolder.Location = new System.Drawing.Point(188, 209);
+			this.btnRemoveFolder.Name = "btnRemoveFolder";
+			this.btnRemoveFolder.Size = new System.Drawing.Size(164, 23);
+			this.btnRemoveFolder.TabIndex = 2;
+			this.btnRemoveFolder.Text = "Ordner entfernen";
+			this.btnRemoveFolder.UseVisualStyleBackColor = true;
+			this.btnRemoveFolder.Click += new System.EventHandler(this.btnRemoveFolder_Click);
 			// 
 			// tabZip
 			// 
@@ -382,6 +417,7 @@ namespace Prometheus
 			this.tabBasic.ResumeLayout(false);
 			this.tabBasic.PerformLayout();
 			this.tabControl.ResumeLayout(false);
+			this.tabBackup.ResumeLayout(false);
 			this.tabZip.ResumeLayout(false);
 			this.tabZip.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
@@ -419,5 +455,8 @@ namespace Prometheus
 		private System.Windows.Forms.CheckBox chkCrypt;
 		private System.Windows.Forms.CheckBox chkCompress;
 		private System.Windows.Forms.PictureBox pictureBox1;
+		private System.Windows.Forms.ListBox lstFolders;
+		private System.Windows.Forms.Button btnAddFolder;
+		private System.Windows.Forms.Button btnRemoveFolder;
 	}
 }

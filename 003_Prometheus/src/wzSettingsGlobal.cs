@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using MasterLibrary;
 using MasterLibrary.Windows;
@@ -54,6 +55,9 @@ public partial class wzSettingsGlobal : WizardPage
 			txtCryptPass.Text = MasterLibrary.Cryptography.RijndaelClass.DecryptString(HelperLibrary.Globals.appConfig.CryptPass, "CRYPTO_KEY_PLACEHOLDER");
 		}
 		catch { }
+
+		// Zu sichernde Ordner
+		lstFolders.Items.AddRange(HelperLibrary.Globals.LoadBackupFolders().ToArray());
 	}
 
 	private void btnUpdate_Click(object sender, EventArgs e)
@@ -181,6 +185,24 @@ public partial class wzSettingsGlobal : WizardPage
 	{
 		HelperLibrary.Globals.appConfig.DestinationPath = txtDestination.Text;
 		HelperLibrary.Globals.SaveConfiguration(HelperLibrary.Globals.appConfig);
+	}
+
+	private void btnAddFolder_Click(object sender, EventArgs e)
+	{
+		if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+		{
+			lstFolders.Items.Add(folderBrowserDialog.SelectedPath);
+			HelperLibrary.Globals.SaveBackupFolders(lstFolders.Items.Cast<string>().ToList());
+		}
+	}
+
+	private void btnRemoveFolder_Click(object sender, EventArgs e)
+	{
+		if (lstFolders.SelectedIndex >= 0)
+		{
+			lstFolders.Items.RemoveAt(lstFolders.SelectedIndex);
+			HelperLibrary.Globals.SaveBackupFolders(lstFolders.Items.Cast<string>().ToList());
+		}
 	}
 
 	private void checkBox1_CheckedChanged(object sender, EventArgs e)

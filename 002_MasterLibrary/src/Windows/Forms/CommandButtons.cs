@@ -7,5 +7,5 @@ namespace MasterLibrary.Windows.Forms {
   /// Collapsed is zero, so a default-initialised state reads as collapsed.
   /// </summary>
   public enum ExpandButtonState { Collapsed, Expanded }
-  public enum CommandButtonIcons { Arrow, Shield }
+  public enum CommandButtonIcons { Arrow, Shield, Default }
 }
