@@ -113,7 +113,8 @@ namespace Prometheus {
             mailer.UseCredentials = true;
             mailer.SmtpHost = config.EmailSMTP;
             mailer.SmtpUser = config.EmailUsername;
-            mailer.SmtpPass = RijndaelClass.DecryptString(config.EmailPassword, "CRYPTO_KEY_PLACEHOLDER");
+            // Ein nie eingegebenes Kennwort ist leer gespeichert, nicht verschlüsselt
+            mailer.SmtpPass = config.EmailPassword.Length > 0 ? RijndaelClass.DecryptString(config.EmailPassword, "CRYPTO_KEY_PLACEHOLDER") : "";
             mailer.Recipients.Add(config.EmailAddress);
             mailer.SenderAddress = "monitoring@backup-monitor.example";
             mailer.Subject = "Prometheus: Dateien wurden nicht gesichert";
