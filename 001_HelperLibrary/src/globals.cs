@@ -4,6 +4,7 @@ using MasterLibrary.Windows.Forms;
 using System.Windows.Forms;
 using MasterLibrary.Logging;
 using System.IO;
+using System.Linq;
 using MasterLibrary.IO.XML;
 
 namespace HelperLibrary
@@ -129,9 +130,9 @@ namespace HelperLibrary
         /// <returns>Gibt false zurück, wenn das Kopieren der alten Daten fehlgeschlagen ist.</returns>
         public static bool GetOldConfiguration()
         {
-            //Alle Unterordner des übergeordneten Nutzerordners finden
+            //Alle Unterordner des übergeordneten Nutzerordners finden, nach Version geordnet, der aktuelle zuletzt
             DirectoryInfo root = new DirectoryInfo(Application.UserAppDataPath.Substring(0, Application.UserAppDataPath.LastIndexOf('\\')));
-            var roots = root.GetDirectories();
+            var roots = root.GetDirectories().OrderBy(d => d.FullName == Application.UserAppDataPath).ThenBy(d => { Version v; return Version.TryParse(d.Name, out v) ? v : null; }).ToArray();
 
             var backupInfo = new FileInfo(BackupPath);
             var configInfo = new FileInfo(ConfigurationPath);

@@ -79,11 +79,14 @@ public partial class wzSettingsGlobal : WizardPage
 		mailer.UseCredentials = true;
 
 		// The test uses the current box contents, not the saved configuration, so edits not yet
-		// saved by Leave are tested too.
-		mailer.SmtpHost = txtSmtpServer.Text;
-		mailer.SmtpUser = txtUser.Text;
-		mailer.SmtpPass = txtPass.Text;
-		mailer.Recipients.Add(txtMail.Text);
+		// saved by Leave are tested too. They are read on the page's thread.
+		Invoke((MethodInvoker)delegate
+		{
+			mailer.SmtpHost = txtSmtpServer.Text;
+			mailer.SmtpUser = txtUser.Text;
+			mailer.SmtpPass = txtPass.Text;
+			mailer.Recipients.Add(txtMail.Text);
+		});
 
 		mailer.SenderAddress = "monitoring@backup-monitor.example";
 		mailer.Subject = "Prometheus: Mail Settings Test";
