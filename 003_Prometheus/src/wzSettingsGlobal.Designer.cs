@@ -41,7 +41,7 @@ namespace Prometheus
 			this.label2 = new System.Windows.Forms.Label();
 			this.txtMail = new MasterLibrary.Windows.Forms.PromptedTextBox();
 			this.label1 = new System.Windows.Forms.Label();
-			this.lblBasicDescription = new System.Windows.Forms.Label();
+			this.lblMailDescription = new System.Windows.Forms.Label();
 			this.tabBasic = new System.Windows.Forms.TabPage();
 			this.txtDestination = new MasterLibrary.Windows.Forms.PromptedTextBox();
 			this.label5 = new System.Windows.Forms.Label();
@@ -59,7 +59,7 @@ namespace Prometheus
 			this.txtCryptPass = new MasterLibrary.Windows.Forms.PromptedTextBox();
 			this.chkCrypt = new System.Windows.Forms.CheckBox();
 			this.chkCompress = new System.Windows.Forms.CheckBox();
-			this.btnSearchSource = new System.Windows.Forms.Button();
+			this.btnSearchDestination = new System.Windows.Forms.Button();
 			this.pictureBox1 = new System.Windows.Forms.PictureBox();
 			this.tabMail.SuspendLayout();
 			this.tabBasic.SuspendLayout();
@@ -90,7 +90,7 @@ namespace Prometheus
 			this.tabMail.Controls.Add(this.label2);
 			this.tabMail.Controls.Add(this.txtMail);
 			this.tabMail.Controls.Add(this.label1);
-			this.tabMail.Controls.Add(this.lblBasicDescription);
+			this.tabMail.Controls.Add(this.lblMailDescription);
 			this.tabMail.ImageIndex = 1;
 			this.tabMail.Location = new System.Drawing.Point(4, 23);
 			this.tabMail.Name = "tabMail";
@@ -183,20 +183,20 @@ namespace Prometheus
 			this.label1.TabIndex = 11;
 			this.label1.Text = "E-Mail-Adresse";
 			// 
-			// lblBasicDescription
+			// lblMailDescription
 			// 
-			this.lblBasicDescription.Dock = System.Windows.Forms.DockStyle.Top;
-			this.lblBasicDescription.Location = new System.Drawing.Point(15, 15);
-			this.lblBasicDescription.Name = "lblBasicDescription";
-			this.lblBasicDescription.Size = new System.Drawing.Size(462, 53);
-			this.lblBasicDescription.TabIndex = 10;
-			this.lblBasicDescription.Text = "Hier können Sie die Daten Ihres E-Mail-Accounts hinterlassen, um nach der Fertigs" +
+			this.lblMailDescription.Dock = System.Windows.Forms.DockStyle.Top;
+			this.lblMailDescription.Location = new System.Drawing.Point(15, 15);
+			this.lblMailDescription.Name = "lblMailDescription";
+			this.lblMailDescription.Size = new System.Drawing.Size(462, 53);
+			this.lblMailDescription.TabIndex = 10;
+			this.lblMailDescription.Text = "Hier können Sie die Daten Ihres E-Mail-Accounts hinterlassen, um nach der Fertigs" +
 	"tellung einer Datensicherung bei aufgetretenen Fehlern eine E-Mail Benachrichtig" +
 	"ung zu erhalten.";
 			// 
 			// tabBasic
 			// 
-			this.tabBasic.Controls.Add(this.btnSearchSource);
+			this.tabBasic.Controls.Add(this.btnSearchDestination);
 			this.tabBasic.Controls.Add(this.txtDestination);
 			this.tabBasic.Controls.Add(this.label5);
 			this.tabBasic.Controls.Add(this.btnUpdate);
@@ -371,7 +371,7 @@ namespace Prometheus
 			this.chkCrypt.TabIndex = 11;
 			this.chkCrypt.Text = "Verschlüsselung aktivieren";
 			this.chkCrypt.UseVisualStyleBackColor = true;
-			this.chkCrypt.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+			this.chkCrypt.CheckedChanged += new System.EventHandler(this.chkCrypt_CheckedChanged);
 			// 
 			// chkCompress
 			// 
@@ -384,15 +384,15 @@ namespace Prometheus
 			this.chkCompress.UseVisualStyleBackColor = true;
 			this.chkCompress.CheckedChanged += new System.EventHandler(this.chkCompress_CheckedChanged);
 			// 
-			// btnSearchSource
+			// btnSearchDestination
 			// 
-			this.btnSearchSource.Image = global::Prometheus.btnResources.magnifier;
-			this.btnSearchSource.Location = new System.Drawing.Point(428, 128);
-			this.btnSearchSource.Name = "btnSearchSource";
-			this.btnSearchSource.Size = new System.Drawing.Size(46, 23);
-			this.btnSearchSource.TabIndex = 6;
-			this.btnSearchSource.UseVisualStyleBackColor = true;
-			this.btnSearchSource.Click += new System.EventHandler(this.btnSearchSource_Click);
+			this.btnSearchDestination.Image = global::Prometheus.btnResources.magnifier;
+			this.btnSearchDestination.Location = new System.Drawing.Point(428, 128);
+			this.btnSearchDestination.Name = "btnSearchDestination";
+			this.btnSearchDestination.Size = new System.Drawing.Size(46, 23);
+			this.btnSearchDestination.TabIndex = 6;
+			this.btnSearchDestination.UseVisualStyleBackColor = true;
+			this.btnSearchDestination.Click += new System.EventHandler(this.btnSearchDestination_Click);
 			// 
 			// pictureBox1
 			// 
@@ -440,13 +440,13 @@ namespace Prometheus
 		private System.Windows.Forms.Label label2;
 		private MasterLibrary.Windows.Forms.PromptedTextBox txtMail;
 		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.Label lblBasicDescription;
+		private System.Windows.Forms.Label lblMailDescription;
 		private System.Windows.Forms.CheckBox chkEmptyFolder;
 		private System.Windows.Forms.CheckBox chkTray;
 		private System.Windows.Forms.CheckBox chkAutorun;
 		private System.Windows.Forms.Button btnUpdate;
 		private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
-		private System.Windows.Forms.Button btnSearchSource;
+		private System.Windows.Forms.Button btnSearchDestination;
 		private MasterLibrary.Windows.Forms.PromptedTextBox txtDestination;
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.TabPage tabBackup;

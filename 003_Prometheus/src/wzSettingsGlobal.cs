@@ -46,7 +46,7 @@ public partial class wzSettingsGlobal : WizardPage
 
 		// Compression Settings
 		chkCompress.Checked = HelperLibrary.Globals.appConfig.UseCompression;
-		// This raises checkBox1_CheckedChanged only if the value differs from the control's
+		// This raises chkCrypt_CheckedChanged only if the value differs from the control's
 		// current state. Otherwise txtCryptPass keeps its designer default of disabled.
 		chkCrypt.Checked = HelperLibrary.Globals.appConfig.UseCryptography;
 
@@ -168,7 +168,7 @@ public partial class wzSettingsGlobal : WizardPage
 	#endregion
 
 	#region Backup Configuration
-	private void btnSearchSource_Click(object sender, EventArgs e)
+	private void btnSearchDestination_Click(object sender, EventArgs e)
 	{
 		DialogResult result = folderBrowserDialog.ShowDialog();
 
@@ -208,7 +208,7 @@ public partial class wzSettingsGlobal : WizardPage
 		}
 	}
 
-	private void checkBox1_CheckedChanged(object sender, EventArgs e)
+	private void chkCrypt_CheckedChanged(object sender, EventArgs e)
 	{
 		txtCryptPass.Enabled = chkCrypt.Checked;
 		HelperLibrary.Globals.appConfig.UseCryptography = chkCrypt.Checked;

@@ -67,7 +67,7 @@ namespace Prometheus.Tests {
     public void MagnifierPutsChosenFolderIntoDestination() {
       string dir = TestUtil.NewDataFolder();
       using (Form form = Show(new wzSettingsGlobal())) {
-        ChooseFolder(form, "btnSearchSource", dir);
+        ChooseFolder(form, "btnSearchDestination", dir);
         Assert.Equal(dir, TestUtil.Find<PromptedTextBox>(form, "txtDestination").Text);
         Assert.Equal(dir, Globals.LoadConfiguration().DestinationPath);
       }
